@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using System.Net.Http;
-using System.Json;
 using Android.Graphics;
 using System.Net.Sockets;
 

@@ -10,7 +10,6 @@ using Android.Widget;
 using System.Net.Http;
 using System.Net;
 using System.IO;
-using System.Json;
 using Android.Graphics;
 
 namespace MIRETEC

@@ -217,6 +217,9 @@ namespace MIRETEC
 			// aapt resource value: 0x7f02000f
 			public const int weeks = 2130837519;
 			
+			// aapt resource value: 0x7f020010
+			public const int border = 2130837520;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -240,40 +243,40 @@ namespace MIRETEC
 			public const int A_vert_line = 2131034211;
 			
 			// aapt resource value: 0x7f050012
-			public const int BM_KOM_TXT = 2131034130;
+			public const int BMTXT = 2131034130;
 			
 			// aapt resource value: 0x7f05006d
-			public const int BM_Kom = 2131034221;
+			public const int buttkommentar = 2131034221;
 			
 			// aapt resource value: 0x7f05002c
-			public const int BM_bez = 2131034156;
+			public const int Bezeichnung = 2131034156;
 			
 			// aapt resource value: 0x7f05003a
-			public const int BM_eo = 2131034170;
+			public const int IDEinsatzort = 2131034170;
 			
 			// aapt resource value: 0x7f050030
-			public const int BM_her = 2131034160;
+			public const int Hersteller = 2131034160;
 			
 			// aapt resource value: 0x7f050038
-			public const int BM_lieferdatum = 2131034168;
+			public const int DatLieferung = 2131034168;
 			
 			// aapt resource value: 0x7f050036
-			public const int BM_liefrant = 2131034166;
+			public const int IDLieferant = 2131034166;
 			
 			// aapt resource value: 0x7f05002a
-			public const int BM_nr = 2131034154;
+			public const int Betriebsmittelnummer = 2131034154;
 			
 			// aapt resource value: 0x7f05002e
-			public const int BM_sn = 2131034158;
+			public const int Seriennummer = 2131034158;
 			
 			// aapt resource value: 0x7f050034
-			public const int BM_wart_interrvall = 2131034164;
+			public const int txtWartIntervall = 2131034164;
 			
 			// aapt resource value: 0x7f050032
-			public const int BM_warttermin = 2131034162;
+			public const int WartungsDatum = 2131034162;
 			
 			// aapt resource value: 0x7f05006c
-			public const int BM_ändern = 2131034220;
+			public const int buttbmändern = 2131034220;
 			
 			// aapt resource value: 0x7f05001f
 			public const int B_guideline = 2131034143;
@@ -285,13 +288,13 @@ namespace MIRETEC
 			public const int B_vert_line = 2131034212;
 			
 			// aapt resource value: 0x7f05003d
-			public const int CRBbild = 2131034173;
+			public const int button8 = 2131034173;
 			
 			// aapt resource value: 0x7f05003e
-			public const int CRBcreate = 2131034174;
+			public const int button2 = 2131034174;
 			
 			// aapt resource value: 0x7f05003f
-			public const int CRBverwerfen = 2131034175;
+			public const int button9 = 2131034175;
 			
 			// aapt resource value: 0x7f050020
 			public const int C_guideline = 2131034144;
@@ -351,10 +354,10 @@ namespace MIRETEC
 			public const int J_guideline = 2131034150;
 			
 			// aapt resource value: 0x7f050010
-			public const int KOMcreate = 2131034128;
+			public const int buttonsave = 2131034128;
 			
 			// aapt resource value: 0x7f050011
-			public const int KOMverwerfen = 2131034129;
+			public const int buttonreset = 2131034129;
 			
 			// aapt resource value: 0x7f050027
 			public const int K_guideline = 2131034151;
@@ -369,16 +372,16 @@ namespace MIRETEC
 			public const int Main_vert_line = 2131034126;
 			
 			// aapt resource value: 0x7f050056
-			public const int NUserB = 2131034198;
+			public const int redUser = 2131034198;
 			
 			// aapt resource value: 0x7f050055
-			public const int OkB = 2131034197;
+			public const int blueUser = 2131034197;
 			
 			// aapt resource value: 0x7f050057
-			public const int Pwforgotten = 2131034199;
+			public const int changePW = 2131034199;
 			
 			// aapt resource value: 0x7f050052
-			public const int UserText = 2131034194;
+			public const int LoginUser = 2131034194;
 			
 			// aapt resource value: 0x7f05004a
 			public const int V1_guideline = 2131034186;
@@ -411,7 +414,7 @@ namespace MIRETEC
 			public const int basic = 2131034118;
 			
 			// aapt resource value: 0x7f050041
-			public const int bereichttext = 2131034177;
+			public const int DC_bereichEingabe = 2131034177;
 			
 			// aapt resource value: 0x7f05005d
 			public const int button1 = 2131034205;
@@ -432,31 +435,31 @@ namespace MIRETEC
 			public const int contentFrame = 2131034229;
 			
 			// aapt resource value: 0x7f050049
-			public const int crbutton = 2131034185;
+			public const int DC_Hinzufuegen = 2131034185;
 			
 			// aapt resource value: 0x7f050017
-			public const int editText1 = 2131034135;
+			public const int Suchfeld = 2131034135;
 			
 			// aapt resource value: 0x7f050070
-			public const int einsatzort_neu = 2131034224;
+			public const int autotextort = 2131034224;
 			
 			// aapt resource value: 0x7f05003b
-			public const int einsetzbar = 2131034171;
+			public const int cbVerfuegbarkeit = 2131034171;
 			
 			// aapt resource value: 0x7f050047
-			public const int emailtext = 2131034183;
+			public const int DC_EmailEingabe = 2131034183;
 			
 			// aapt resource value: 0x7f050058
-			public const int errorlabel = 2131034200;
+			public const int LoginError = 2131034200;
 			
 			// aapt resource value: 0x7f050040
 			public const int firmatext = 2131034176;
 			
 			// aapt resource value: 0x7f05003c
-			public const int freigegeben = 2131034172;
+			public const int cbFreigabe = 2131034172;
 			
 			// aapt resource value: 0x7f05006b
-			public const int herausgebenB = 2131034219;
+			public const int buttherausgeben = 2131034219;
 			
 			// aapt resource value: 0x7f05005b
 			public const int hori_main_guideline = 2131034203;
@@ -468,22 +471,22 @@ namespace MIRETEC
 			public const int imageqr = 2131034228;
 			
 			// aapt resource value: 0x7f050044
-			public const int logintext = 2131034180;
+			public const int DC_logineingabe = 2131034180;
 			
 			// aapt resource value: 0x7f05005c
 			public const int logo_guideline = 2131034204;
 			
 			// aapt resource value: 0x7f050009
-			public const int myButton = 2131034121;
+			public const int MyButton = 2131034121;
 			
 			// aapt resource value: 0x7f050043
-			public const int nachnametext = 2131034179;
+			public const int DC_NameEingabe = 2131034179;
 			
 			// aapt resource value: 0x7f050008
 			public const int none = 2131034120;
 			
 			// aapt resource value: 0x7f050072
-			public const int oldort = 2131034226;
+			public const int textort = 2131034226;
 			
 			// aapt resource value: 0x7f050003
 			public const int packed = 2131034115;
@@ -492,28 +495,28 @@ namespace MIRETEC
 			public const int parent = 2131034112;
 			
 			// aapt resource value: 0x7f050054
-			public const int passwordtext = 2131034196;
+			public const int LoginPassword = 2131034196;
 			
 			// aapt resource value: 0x7f050071
 			public const int pic = 2131034225;
 			
 			// aapt resource value: 0x7f050045
-			public const int pw1text = 2131034181;
+			public const int DC_passwordEingabe = 2131034181;
 			
 			// aapt resource value: 0x7f050046
-			public const int pw2text = 2131034182;
+			public const int DC_password2Eingabe = 2131034182;
 			
 			// aapt resource value: 0x7f050061
-			public const int pwftext = 2131034209;
+			public const int PWFText = 2131034209;
 			
 			// aapt resource value: 0x7f050019
-			public const int scroll_view = 2131034137;
+			public const int scrollView1 = 2131034137;
 			
 			// aapt resource value: 0x7f050018
-			public const int searchButton = 2131034136;
+			public const int Suchbtn = 2131034136;
 			
 			// aapt resource value: 0x7f050062
-			public const int send2 = 2131034210;
+			public const int ButtonPW = 2131034210;
 			
 			// aapt resource value: 0x7f050001
 			public const int spread = 2131034113;
@@ -522,10 +525,10 @@ namespace MIRETEC
 			public const int spread_inside = 2131034116;
 			
 			// aapt resource value: 0x7f05001a
-			public const int tablell = 2131034138;
+			public const int TableLayout1 = 2131034138;
 			
 			// aapt resource value: 0x7f050048
-			public const int teltext = 2131034184;
+			public const int DC_telefonEingabe = 2131034184;
 			
 			// aapt resource value: 0x7f05006f
 			public const int text1 = 2131034223;
@@ -534,7 +537,7 @@ namespace MIRETEC
 			public const int text3 = 2131034222;
 			
 			// aapt resource value: 0x7f050051
-			public const int textView1 = 2131034193;
+			public const int txtLogin = 2131034193;
 			
 			// aapt resource value: 0x7f050029
 			public const int textView10 = 2131034153;
@@ -543,7 +546,7 @@ namespace MIRETEC
 			public const int textView11 = 2131034155;
 			
 			// aapt resource value: 0x7f050053
-			public const int textView2 = 2131034195;
+			public const int txtPassword = 2131034195;
 			
 			// aapt resource value: 0x7f05002f
 			public const int textView25 = 2131034159;
@@ -576,13 +579,19 @@ namespace MIRETEC
 			public const int vert_right_line = 2131034142;
 			
 			// aapt resource value: 0x7f050042
-			public const int vornametext = 2131034178;
+			public const int DC_VnameEingabe = 2131034178;
 			
 			// aapt resource value: 0x7f050073
-			public const int webview = 2131034227;
+			public const int webView1 = 2131034227;
 			
 			// aapt resource value: 0x7f050002
 			public const int wrap = 2131034114;
+			
+			// aapt resource value: 0x7f050076
+			public const int button3 = 2131034230;
+			
+			// aapt resource value: 0x7f050077
+			public const int MyImageView = 2131034231;
 			
 			static Id()
 			{
@@ -598,31 +607,31 @@ namespace MIRETEC
 		{
 			
 			// aapt resource value: 0x7f030000
-			public const int BildM = 2130903040;
+			public const int Kamera = 2130903040;
 			
 			// aapt resource value: 0x7f030001
-			public const int BM_KOM = 2130903041;
+			public const int BM_KOMA = 2130903041;
 			
 			// aapt resource value: 0x7f030002
 			public const int BMSU = 2130903042;
 			
 			// aapt resource value: 0x7f030003
-			public const int CRBM = 2130903043;
+			public const int CRB_ChangeDetail = 2130903043;
 			
 			// aapt resource value: 0x7f030004
-			public const int CRUser = 2130903044;
+			public const int CRU = 2130903044;
 			
 			// aapt resource value: 0x7f030005
-			public const int Main = 2130903045;
+			public const int main = 2130903045;
 			
 			// aapt resource value: 0x7f030006
 			public const int Menu = 2130903046;
 			
 			// aapt resource value: 0x7f030007
-			public const int PWF = 2130903047;
+			public const int PasswordForget = 2130903047;
 			
 			// aapt resource value: 0x7f030008
-			public const int QRead = 2130903048;
+			public const int CQ = 2130903048;
 			
 			// aapt resource value: 0x7f030009
 			public const int ShowPic = 2130903049;
