@@ -31,4 +31,22 @@ static class Testbed
         }
         return screen;
     }
+
+    /// <summary>Registers through the app's form, from the login screen.</summary>
+    public static string Register(string login, string password, string repeated, string email) =>
+        Do("click redUser", "type DC_bereichEingabe Werkstatt", "type DC_VnameEingabe Eva", "type DC_NameEingabe Muster", "type DC_logineingabe " + login,
+            "type DC_passwordEingabe " + password, "type DC_password2Eingabe " + repeated, "type DC_EmailEingabe " + email, "click DC_Hinzufuegen");
+
+    public static string LogIn(string login, string password) =>
+        Do("type LoginUser " + login, "type LoginPassword " + password, "click blueUser");
+
+    /// <summary>A new user, registered and logged in: the menu. Returns the login name.</summary>
+    public static string NewUser()
+    {
+        string login = "u" + Guid.NewGuid().ToString("N")[..8];
+        Start();
+        Register(login, "geheim", "geheim", login + "@example.org");
+        Assert.StartsWith("== MenuActivity", LogIn(login, "geheim"));
+        return login;
+    }
 }
