@@ -52,7 +52,7 @@ namespace MIRETEC
 
 
 
-                string MA_GUID = texti.Split('|')[0];
+                MA_GUID = texti.Split('|')[0];
                 string BM_GUID = texti.Split('|')[1];
                 WELNODOR_BMM_SESSION.currentBMGUID = BM_GUID;
                 WELNODOR_BMM_SESSION.currentMAGUID = MA_GUID;
@@ -85,9 +85,9 @@ namespace MIRETEC
 
             string Einsatz = "nein";
             string Freigabe = "nein";
-            if (BM.BM_FREIGABE_KZ.Equals("1"))
-            { Einsatz = "ja"; }
             if (BM.BM_VERFUEGBAR_KZ.Equals("1"))
+            { Einsatz = "ja"; }
+            if (BM.BM_FREIGABE_KZ.Equals("1"))
             { Freigabe = "ja"; }
 
             text.LoadData("<html><body style=\"font-size:14px;font-family:Calibri,Candara,Segoe,Segoe UI,Optima,Arial,sans-serif;\"><ul style=\"list-style-type:none\" ><li>Betriebsmittelnummer : </li><li>" + WebUtility.HtmlEncode(BM.BM_NR) + "</li><li>Bezeichnung :</li><li>" + WebUtility.HtmlEncode(BM.BM_NAME) + "</li><li>Seriennummer :</li><li>" + WebUtility.HtmlEncode(BM.BM_SERIENNUMMER) + "</li><li>Wartungstermin :</li><li style=\"color:" + wartcolor + "\" >" + WebUtility.HtmlEncode(BM.BM_WART_DATUM.Split('/')[1] + "." + BM.BM_WART_DATUM.Split('/')[0] + "." + BM.BM_WART_DATUM.Split('/')[2].Split(' ')[0]) + "</li><li>Wartungsinterval(Monate) :</li><li>" + WebUtility.HtmlEncode(BM.BM_WART_INTERVALL) + "</li><li>Lieferant :</li><li>" + WebUtility.HtmlEncode(BM.LF_STM) + "</li><li>Lieferdatum:</li><li>" + WebUtility.HtmlEncode(BM.BM_DAT_LIEFERUNG.Split('/')[1] + "." + BM.BM_DAT_LIEFERUNG.Split('/')[0] + "." + BM.BM_DAT_LIEFERUNG.Split('/')[2].Split(' ')[0]) + "</li><li>Hersteller: </li><li>" + WebUtility.HtmlEncode(BM.BM_IDHERSTELLER) + "</li><li>Einsetzbar: </li><li>"+Einsatz+"</li><li>Freigegeben: </li><li>"+Freigabe+"</li></ul><body/> <html/>", "text/html", null);
