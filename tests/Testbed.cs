@@ -20,6 +20,18 @@ static class Testbed
 
     public static string Start() => Shell.Start();
 
+    /// <summary>A page of the portal, asked as the app asks it.</summary>
+    public static string Ask(string page, params (string Name, string Value)[] fields) =>
+        portal.PostAsync(page, new FormUrlEncodedContent(fields.Select(f => KeyValuePair.Create(f.Name, f.Value)))).Result.Content.ReadAsStringAsync().Result;
+
+    /// <summary>The logged-in owner's equipment records on the portal.</summary>
+    public static string Records() => Ask("REST/GetBM.aspx", ("BM_INHABER_GUID", MIRETEC.WELNODOR_BMM_SESSION.currentMAGUID), ("BM_GUID", ""));
+
+    /// <summary>From the menu: new equipment with that name, inspection date (yyyy-MM-dd) and location, saved.</summary>
+    public static string Create(string name, string inspection, string location = "Lager") =>
+        Do("click button3", "type Bezeichnung " + name, "click WartungsDatum", "date " + inspection, "click DatLieferung", "date 2026-01-05",
+            "type IDEinsatzort " + location, "click button2");
+
     /// <summary>Runs the commands as a user types them; the last screen. The app must not crash.</summary>
     public static string Do(params string[] commands)
     {
