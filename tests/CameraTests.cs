@@ -1,0 +1,70 @@
+using System.Runtime.InteropServices;
+using MIRETEC;
+using SkiaSharp;
+using Xunit;
+using ZXing;
+using ZXing.Common;
+
+public class CameraTests
+{
+    /// <summary>A JPEG of a plain 600 x 800 picture.</summary>
+    static string Photo()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
+        using var picture = new SKBitmap(600, 800);
+        picture.Erase(SKColors.SteelBlue);
+        using (var stream = File.Create(file)) picture.Encode(stream, SKEncodedImageFormat.Jpeg, 90);
+        return file;
+    }
+
+    /// <summary>A JPEG of a QR label that holds text.</summary>
+    static string Label(string text)
+    {
+        var code = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = 400, Height = 400 } }.Write(text);
+        using var picture = new SKBitmap(new SKImageInfo(code.Width, code.Height, SKColorType.Bgra8888));
+        Marshal.Copy(code.Pixels, 0, picture.GetPixels(), code.Pixels.Length);
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
+        using (var stream = File.Create(file)) picture.Encode(stream, SKEncodedImageFormat.Jpeg, 90);
+        return file;
+    }
+
+    [Fact]
+    public void APhotoIsSavedWithTheEquipmentAndShownInItsDetailsAndOnChange()
+    {
+        Testbed.NewUser();
+        Assert.Contains("ImageView MyImageView (no image)", Testbed.Do("click button3", "type Bezeichnung Bohrmaschine", "click button8"));
+
+        Assert.Contains("ImageView MyImageView image 600x800", Testbed.Do("lens " + Photo(), "click MyButton"));
+        Assert.StartsWith("== MenuActivity", Testbed.Do("back", "click button2"));
+
+        var saved = new BetriebsMittel();
+        saved.GetBM(Testbed.Records());
+        string local = "/storage/emulated/0/Pictures/CameraAppDemo/" + saved.BM_GUID + ".jpg";
+        File.Delete(local);
+        Assert.Contains("ImageView imageView1 image 600x800", Testbed.Do("lens", "click button5", "click Bohrmaschine"));
+        File.Delete(local);
+        Assert.Contains("ImageView MyImageView image 600x800", Testbed.Do("click buttbmändern", "click button8"));
+    }
+
+    [Fact]
+    public void ScanningAQRLabelOpensItsEquipmentsDetails()
+    {
+        Testbed.NewUser();
+        Testbed.Create("Bohrmaschine", "2027-03-14");
+        var saved = new BetriebsMittel();
+        saved.GetBM(Testbed.Records());
+
+        string screen = Testbed.Do("lens " + Label(saved.BM_INHABER_GUID + "|" + saved.BM_GUID), "click button4");
+
+        Assert.StartsWith("== CQActivity", screen);
+        Assert.Contains("| Bezeichnung : | Bohrmaschine |", screen);
+    }
+
+    [Fact]
+    public void ScanningAPictureWithoutACodeKeepsTheMenu()
+    {
+        Testbed.NewUser();
+
+        Assert.StartsWith("== MenuActivity", Testbed.Do("lens " + Photo(), "click button4"));
+    }
+}
