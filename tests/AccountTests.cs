@@ -2,12 +2,10 @@ using Xunit;
 
 public class AccountTests
 {
-    static string NewLogin() => "u" + Guid.NewGuid().ToString("N")[..8];
-
     [Fact]
     public void ARegisteredUserLogsInToTheMenu()
     {
-        string login = NewLogin();
+        string login = Testbed.NewLogin();
         Testbed.Start();
 
         Assert.StartsWith("== MainActivity", Testbed.Register(login, "geheim", "geheim", login + "@example.org"));
@@ -29,7 +27,7 @@ public class AccountTests
     [Fact]
     public void DifferingPasswordsRegisterNobodyAndGoBackToLogin()
     {
-        string login = NewLogin();
+        string login = Testbed.NewLogin();
         Testbed.Start();
 
         Assert.StartsWith("== MainActivity", Testbed.Register(login, "geheim", "anders", login + "@example.org"));

@@ -10,11 +10,9 @@ public class CameraTests
     /// <summary>A JPEG of a plain 600 x 800 picture.</summary>
     static string Photo()
     {
-        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
         using var picture = new SKBitmap(600, 800);
         picture.Erase(SKColors.SteelBlue);
-        using (var stream = File.Create(file)) picture.Encode(stream, SKEncodedImageFormat.Jpeg, 90);
-        return file;
+        return Jpeg(picture);
     }
 
     /// <summary>A JPEG of a QR label that holds text.</summary>
@@ -23,6 +21,11 @@ public class CameraTests
         var code = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = 400, Height = 400 } }.Write(text);
         using var picture = new SKBitmap(new SKImageInfo(code.Width, code.Height, SKColorType.Bgra8888));
         Marshal.Copy(code.Pixels, 0, picture.GetPixels(), code.Pixels.Length);
+        return Jpeg(picture);
+    }
+
+    static string Jpeg(SKBitmap picture)
+    {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
         using (var stream = File.Create(file)) picture.Encode(stream, SKEncodedImageFormat.Jpeg, 90);
         return file;

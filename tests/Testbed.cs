@@ -52,10 +52,12 @@ static class Testbed
     public static string LogIn(string login, string password) =>
         Do("type LoginUser " + login, "type LoginPassword " + password, "click blueUser");
 
+    public static string NewLogin() => "u" + Guid.NewGuid().ToString("N")[..8];
+
     /// <summary>A new user, registered and logged in: the menu. Returns the login name.</summary>
     public static string NewUser()
     {
-        string login = "u" + Guid.NewGuid().ToString("N")[..8];
+        string login = NewLogin();
         Start();
         Register(login, "geheim", "geheim", login + "@example.org");
         Assert.StartsWith("== MenuActivity", LogIn(login, "geheim"));
