@@ -172,8 +172,10 @@ namespace AndroidHost
         public static int ResourceValue(string kind, string name) =>
             (int)(ResourceFields(kind).FirstOrDefault(f => f.Name == name) ?? throw new Resources.NotFoundException(kind + " " + name)).GetValue(null);
 
-        static IEnumerable<FieldInfo> ResourceFields(string kind) =>
-            App.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null).GetNestedType(kind).GetFields();
+        static IEnumerable<FieldInfo> ResourceFields(string kind) => ResourceClass.GetNestedType(kind).GetFields();
+
+        /// <summary>The app's generated Resource class.</summary>
+        internal static Type ResourceClass => App.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
 
         internal static Stream Open(string path) =>
             App.GetManifestResourceStream(path) ?? throw new FileNotFoundException(path);

@@ -3,7 +3,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using AndroidHost;
 
 namespace Android
@@ -80,8 +79,7 @@ namespace Android.Runtime
         {
             if (updated || Phone.App == null) return;
             updated = true;
-            Phone.App.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Layout") != null)
-                ?.GetMethod("UpdateIdValues")?.Invoke(null, null);
+            Phone.ResourceClass.GetMethod("UpdateIdValues")?.Invoke(null, null);
         }
     }
 }
