@@ -1,6 +1,6 @@
 // The device console's commands and screen, over the Android stand-in (AndroidHost.Phone). After each
 // command it waits until the app is idle and prints the screen: the activity, its title, each view
-// (kind, id name if any, text and state), an open dialog, a crash.
+// (kind, id name if any, text and state), an open dialog, a toast, a crash.
 using System.Globalization;
 using System.Net;
 using System.Text;
@@ -75,6 +75,8 @@ namespace DeviceConsole
             screen.AppendLine("== " + top.GetType().Name + ": " + top.Title + (top.ActionBar.DisplayHomeAsUp ? "  [up]" : ""));
             if (top.ContentView != null) Print(top.ContentView, "  ", screen);
             if (Phone.Dialog is DatePickerDialog picker) screen.AppendLine("dialog: date picker " + picker.Date.ToString("yyyy-MM-dd"));
+            if (Phone.Toast != null) screen.AppendLine("toast: " + Phone.Toast);
+            Phone.Toast = null;
             return screen.ToString().TrimEnd();
         }
 

@@ -92,13 +92,20 @@ namespace Android.Graphics
         {
             public bool InJustDecodeBounds { get; set; }
             public int InSampleSize { get; set; }
+            public int OutWidth { get; set; }
+            public int OutHeight { get; set; }
         }
 
-        /// <summary>Null for a missing or unreadable file, and when only the bounds are asked for.</summary>
+        /// <summary>Null for a missing or unreadable file, and when only the bounds are asked for; the file's size goes to opts.</summary>
         public static Bitmap DecodeFile(string pathName, Options opts)
         {
             using (var codec = File.Exists(pathName) ? SKCodec.Create(pathName) : null)
             {
+                if (codec != null && opts != null)
+                {
+                    opts.OutWidth = codec.Info.Width;
+                    opts.OutHeight = codec.Info.Height;
+                }
                 if (codec == null || opts?.InJustDecodeBounds == true) return null;
                 var pixels = SKBitmap.Decode(codec);
                 // As on Android, the sample size is rounded down to a power of two.

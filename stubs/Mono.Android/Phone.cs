@@ -68,6 +68,8 @@ namespace AndroidHost
         public static List<Activity> Activities { get; } = new List<Activity>();
         public static Activity Top => Activities.LastOrDefault();
         public static Dialog Dialog { get; internal set; }
+        /// <summary>The text of the toast shown last, until the screen has shown it once.</summary>
+        public static string Toast { get; set; }
         public static Exception Crash { get; private set; }
         /// <summary>The picture file in front of the camera, or null.</summary>
         public static string Lens { get; set; }
@@ -80,6 +82,7 @@ namespace AndroidHost
             App = app;
             Activities.Clear();
             Dialog = null;
+            Toast = null;
             Crash = null;
             Lens = null;
             Directory.CreateDirectory(Path.Combine(Storage, Android.OS.Environment.DirectoryPictures));

@@ -166,6 +166,19 @@ namespace Android.Widget
         public void SetImageURI(Android.Net.Uri uri) => Image = BitmapFactory.DecodeFile(uri.Path, null);
     }
 
+    public enum ToastLength { Short = 0, Long = 1 }
+
+    public class Toast
+    {
+        readonly string text;
+
+        Toast(string text) => this.text = text;
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
+
+        public void Show() => Phone.Toast = text;
+    }
+
     public class DatePicker : View
     {
         public DatePicker(Context context) : base(context)
