@@ -53,6 +53,7 @@ namespace MIRETEC
 
             if (Modus.Equals("CHANGE"))
             {
+                CreateDirectoryForPictures();
                 await DownloadBMpic(BM_GUID);
                 var uri = Android.Net.Uri.FromFile(new Java.IO.File("/storage/emulated/0/Pictures/CameraAppDemo/" + BM_GUID + ".jpg"));
                 _imageView.SetImageURI(uri);
@@ -104,6 +105,8 @@ namespace MIRETEC
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
+            if (resultCode != Result.Ok)
+                return;
 
 
 
@@ -136,7 +139,7 @@ namespace MIRETEC
             {
                 using (var webClient = new WebClient())
                 {
-                    System.Uri BMpic = new System.Uri("http://equipment.example/pics/" + BM_GUID + ".jpg");
+                    System.Uri BMpic = new System.Uri("https://equipment.example/pics/" + BM_GUID + ".jpg");
                     await webClient.DownloadFileTaskAsync(BMpic, "/storage/emulated/0/Pictures/CameraAppDemo/" + BM_GUID + ".jpg");
                 }
             }
@@ -157,8 +160,8 @@ namespace MIRETEC
 
             // Next we calculate the ratio that we need to resize the image by
             // in order to fit the requested dimensions.
-            int outHeight = 800;
-            int outWidth = 600;
+            int outHeight = options.OutHeight;
+            int outWidth = options.OutWidth;
             int inSampleSize = 1;
 
             if (outHeight > height || outWidth > width)
@@ -189,7 +192,7 @@ namespace MIRETEC
 
             var filePath = System.IO.Path.Combine(path, filename + ".jpg");
             var stream = new FileStream(filePath, FileMode.Create);
-            bitmap.Compress(Bitmap.CompressFormat.Jpeg, quality, stream);
+            rotatedBitmap.Compress(Bitmap.CompressFormat.Jpeg, quality, stream);
             stream.Close();
         }
     }

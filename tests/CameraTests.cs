@@ -7,10 +7,10 @@ using ZXing.Common;
 
 public class CameraTests
 {
-    /// <summary>A JPEG of a plain 600 x 800 picture.</summary>
-    static string Photo()
+    /// <summary>A JPEG of a plain picture of that size.</summary>
+    static string Photo(int width, int height)
     {
-        using var picture = new SKBitmap(600, 800);
+        using var picture = new SKBitmap(width, height);
         picture.Erase(SKColors.SteelBlue);
         return Jpeg(picture);
     }
@@ -35,18 +35,20 @@ public class CameraTests
     public void APhotoIsSavedWithTheEquipmentAndShownInItsDetailsAndOnChange()
     {
         Testbed.NewUser();
-        Assert.Contains("ImageView MyImageView (no image)", Testbed.Do("click button3", "type Bezeichnung Bohrmaschine", "click button8"));
+        // With nothing in front of the lens the camera is cancelled, and there is no picture.
+        Assert.Contains("ImageView MyImageView (no image)", Testbed.Do("click button3", "type Bezeichnung Bohrmaschine", "click button8", "click MyButton"));
 
-        Assert.Contains("ImageView MyImageView image 600x800", Testbed.Do("lens " + Photo(), "click MyButton"));
+        // A photo larger than the 1080 x 1920 screen is loaded at half its size, and saved turned a quarter.
+        Assert.Contains("ImageView MyImageView image 1200x1600", Testbed.Do("lens " + Photo(2400, 3200), "click MyButton"));
         Assert.StartsWith("== MenuActivity", Testbed.Do("back", "click button2"));
 
         var saved = new BetriebsMittel();
         saved.GetBM(Testbed.Records());
         string local = "/storage/emulated/0/Pictures/CameraAppDemo/" + saved.BM_GUID + ".jpg";
         File.Delete(local);
-        Assert.Contains("ImageView imageView1 image 600x800", Testbed.Do("lens", "click button5", "click Bohrmaschine"));
+        Assert.Contains("ImageView imageView1 image 1600x1200", Testbed.Do("lens", "click button5", "click Bohrmaschine"));
         File.Delete(local);
-        Assert.Contains("ImageView MyImageView image 600x800", Testbed.Do("click buttbmändern", "click button8"));
+        Assert.Contains("ImageView MyImageView image 1600x1200", Testbed.Do("click buttbmändern", "click button8"));
     }
 
     [Fact]
@@ -64,10 +66,16 @@ public class CameraTests
     }
 
     [Fact]
-    public void ScanningAPictureWithoutACodeKeepsTheMenu()
+    public void ScanningWithoutALabelOfKnownEquipmentKeepsTheMenu()
     {
         Testbed.NewUser();
 
-        Assert.StartsWith("== MenuActivity", Testbed.Do("lens " + Photo(), "click button4"));
+        Assert.StartsWith("== MenuActivity", Testbed.Do("lens " + Photo(600, 800), "click button4"));
+        string screen = Testbed.Do("lens " + Label("https://example.org/"), "click button4");
+        Assert.StartsWith("== MenuActivity", screen);
+        Assert.Contains("toast: Kein Betriebsmittel-Etikett", screen);
+        screen = Testbed.Do("lens " + Label(WELNODOR_BMM_SESSION.currentMAGUID + "|" + Guid.NewGuid()), "click button4");
+        Assert.StartsWith("== MenuActivity", screen);
+        Assert.Contains("toast: Betriebsmittel nicht gefunden", screen);
     }
 }
