@@ -37,20 +37,31 @@ namespace MIRETEC
             btnCreate.Click += async delegate
             {
 
-                // When the two passwords differ, nothing is sent, but the app still returns to the
-                // login screen below.
+                // When the two passwords differ, nothing is sent, and the screen stays open with a
+                // message.
                 if(TPW1.Text.Equals(TPW2.Text))
                 {
                     string MA_GUID = System.Guid.NewGuid().ToString();
                     string FIRMA_GUID = System.Guid.NewGuid().ToString();
                     string[] anames = new string[] {"MA_GUID","INHABER_GUID","FIRMA_GUID", "MA_ABTEILUNG_NAME", "MA_NAME", "MA_LOGINNAME", "MA_PASSWORT","MA_EMAIL","MA_TEL", "Modus"};
                     // The user's own GUID is sent as both MA_GUID and INHABER_GUID. First and last
-                    // name are joined with no separator.
-                    string[] avalues = new string[] {MA_GUID, MA_GUID, FIRMA_GUID, TBEREICH.Text, TVNAME.Text+TNNAME.Text, TLNAME.Text, TPW2.Text, TEMAIL.Text, TTELE.Text, "NewMA"};
+                    // name are joined with a space.
+                    string[] avalues = new string[] {MA_GUID, MA_GUID, FIRMA_GUID, TBEREICH.Text, (TVNAME.Text+" "+TNNAME.Text).Trim(), TLNAME.Text, TPW2.Text, TEMAIL.Text, TTELE.Text, "NewMA"};
                     ClientGetAsync client = new ClientGetAsync();
                     var result = await client.APostRequest(azureurl, anames, avalues);
+                    // A reply without "OK" is the portal's reason for refusing the user.
+                    if (!result.Contains("OK"))
+                    {
+                        Toast.MakeText(this, result, ToastLength.Long).Show();
+                        return;
+                    }
                 }
-                // Runs on both branches, and the server reply is not checked.
+                else
+                {
+                    Toast.MakeText(this, "Die Passwörter stimmen nicht überein", ToastLength.Long).Show();
+                    return;
+                }
+                // Back to the login screen once the portal has stored the user.
                 this.StartActivity(typeof(MainActivity));
                 
             };

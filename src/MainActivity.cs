@@ -55,7 +55,14 @@ namespace MIRETEC
                 string[] anames = new string[] { "MA_LOGINNAME", "MA_PASS" };
                 string[] avalues = new string[] { user.Text, pw.Text };
                 ClientGetAsync client = new ClientGetAsync();
-                result =  await client.APostRequest(azureurl, anames, avalues);
+                try
+                {
+                    result = await client.APostRequest(azureurl, anames, avalues);
+                }
+                catch (System.Net.WebException ex)
+                {
+                    result = ex.Message;
+                }
 
                // Any reply containing "OK" counts as a successful login. The reply is split on
                // ':'. Part [1] becomes the owner id for the menu, and part [0] goes to
@@ -71,7 +78,8 @@ namespace MIRETEC
                }
                else
                {
-                   // Otherwise the raw server reply is shown as the error text.
+                   // Otherwise the raw server reply, or why the portal could not be reached, is shown
+                   // as the error text.
                    error.Text = result;
                }
             };

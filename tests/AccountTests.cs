@@ -25,14 +25,36 @@ public class AccountTests
     }
 
     [Fact]
-    public void DifferingPasswordsRegisterNobodyAndGoBackToLogin()
+    public void ARegistrationThatIsRefusedKeepsTheFormAndSaysWhy()
     {
         string login = Testbed.NewLogin();
         Testbed.Start();
 
-        Assert.StartsWith("== MainActivity", Testbed.Register(login, "geheim", "anders", login + "@example.org"));
+        string screen = Testbed.Register(login, "geheim", "anders", login + "@example.org");
+        Assert.StartsWith("== CRUActivity", screen);
+        Assert.Contains("toast: Die Passwörter stimmen nicht überein", screen);
+        Testbed.Do("back");
         Assert.StartsWith("== MainActivity", Testbed.LogIn(login, "geheim"));
         Assert.StartsWith("== MainActivity", Testbed.LogIn(login, "anders"));
+
+        string taken = Testbed.NewUser();
+        Testbed.Start();
+        screen = Testbed.Register(taken, "neu", "neu", "neu@example.org");
+        Assert.StartsWith("== CRUActivity", screen);
+        Assert.Contains("toast: Fehler: Loginname leer oder vergeben", screen);
+    }
+
+    [Fact]
+    public void LoggingInWithoutThePortalShowsWhyOnTheLoginScreen()
+    {
+        Testbed.Start();
+        Testbed.Route("127.0.0.1:1");
+        string screen;
+        try { screen = Testbed.LogIn("eva", "geheim"); }
+        finally { Testbed.Route(); }
+
+        Assert.StartsWith("== MainActivity", screen);
+        Assert.Contains("TextView LoginError \"Connection refused", screen);
     }
 
     [Fact]

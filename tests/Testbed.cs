@@ -15,7 +15,13 @@ static class Testbed
         var server = Portal.Build(new[] { "--urls", "http://127.0.0.1:0" });
         server.StartAsync().GetAwaiter().GetResult();
         portal.BaseAddress = new Uri(server.Urls.First());
-        foreach (var host in new[] { "equipment.example", "equipment-portal.example" }) Phone.Route(host, portal.BaseAddress.Authority);
+        Route();
+    }
+
+    /// <summary>Sends the app's servers to address (host:port), or back to the test portal.</summary>
+    public static void Route(string address = null)
+    {
+        foreach (var host in new[] { "equipment.example", "equipment-portal.example" }) Phone.Route(host, address ?? portal.BaseAddress.Authority);
     }
 
     public static string Start() => Shell.Start();
