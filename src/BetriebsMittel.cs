@@ -110,7 +110,8 @@ namespace MIRETEC
                 }
                 if (datastr[i].Contains("BM_NOTIZ"))
                 {
-                    BM_TXT=datastr[i].Split(':')[1].Trim();
+                    // The note is the record's last field and may hold ':' and ';': it runs to the end.
+                    BM_TXT=string.Join(";", datastr.Skip(i)).Split(new[] { ':' }, 2)[1].Trim();
                 }
 
             }

@@ -107,12 +107,12 @@ public class EquipmentTests
         Testbed.NewUser();
         Testbed.Create("Bohrmaschine", InDays(60));
 
-        Testbed.Do("click button5", "click Bohrmaschine", "click buttkommentar", "type BMTXT Akku defekt");
+        Testbed.Do("click button5", "click Bohrmaschine", "click buttkommentar", "type BMTXT Akku: defekt; tauschen");
         Assert.StartsWith("== CQActivity", Testbed.Do("click buttonsave"));
-        Assert.Contains("EditText BMTXT \"Akku defekt\"", Testbed.Do("click buttkommentar"));
+        Assert.Contains("EditText BMTXT \"Akku: defekt; tauschen\"", Testbed.Do("click buttkommentar"));
 
         Assert.StartsWith("== CQActivity", Testbed.Do("type BMTXT verworfen", "click buttonreset"));
-        Assert.EndsWith(";BM_NOTIZ:Akku defekt", Testbed.Records());
+        Assert.EndsWith(";BM_NOTIZ:Akku: defekt; tauschen", Testbed.Records());
     }
 
     [Fact]
