@@ -29,9 +29,9 @@ namespace MIRETEC
             var reset = FindViewById<Button>(Resource.Id.buttonreset);
             var BM_TXT = FindViewById<EditText>(Resource.Id.BMTXT);
             string BM_GUID = "";
-            string azureurl2 = "http://equipment.example/REST/GetBM.aspx";
-            string azureurl = "http://equipment.example/REST/InsertBMApp.aspx";
-            string azurefile = "http://equipment.example/FRONTENT/WebFileManagement.aspx";
+            string azureurl2 = "https://equipment.example/REST/GetBM.aspx";
+            string azureurl = "https://equipment.example/REST/InsertBMApp.aspx";
+            string azurefile = "https://equipment.example/FRONTENT/WebFileManagement.aspx";
             string mod = "";
             string MA_GUID = "";
 

@@ -34,9 +34,10 @@ namespace MIRETEC
             request.ContentType = "application/x-www-form-urlencoded";
             byte[] byteArray = Encoding.UTF8.GetBytes(post);
             request.ContentLength = byteArray.Length;
-            Stream datastream = request.GetRequestStream();
-            datastream.Write(byteArray, 0, byteArray.Length);
-            datastream.Close();
+            using (Stream datastream = await request.GetRequestStreamAsync())
+            {
+                await datastream.WriteAsync(byteArray, 0, byteArray.Length);
+            }
 
             // Await the response
             using (WebResponse response = await request.GetResponseAsync())
