@@ -52,6 +52,13 @@ namespace MIRETEC
 
 
 
+                // A code that is no equipment label ("owner|equipment") opens nothing: back to the menu.
+                if (!texti.Contains("|"))
+                {
+                    Toast.MakeText(this, "Kein Betriebsmittel-Etikett", ToastLength.Long).Show();
+                    Finish();
+                    return;
+                }
                 MA_GUID = texti.Split('|')[0];
                 string BM_GUID = texti.Split('|')[1];
                 WELNODOR_BMM_SESSION.currentBMGUID = BM_GUID;
@@ -65,6 +72,12 @@ namespace MIRETEC
                 BetriebsMittel BM = new BetriebsMittel();
                 string resulte = await client.APostRequest(azureurl, argnames, argvalues);
                 BM.GetBM(resulte);
+                if (BM.BM_GUID.Equals(""))
+                {
+                    Toast.MakeText(this, "Betriebsmittel nicht gefunden", ToastLength.Long).Show();
+                    Finish();
+                    return;
+                }
 
 
                 string mont = BM.BM_WART_DATUM.Split('/')[0];
@@ -97,6 +110,7 @@ namespace MIRETEC
 
 
 
+                Directory.CreateDirectory("/storage/emulated/0/Pictures/CameraAppDemo/");
                 await DownloadBMpic(BM_GUID);
 
                 var uri = Android.Net.Uri.FromFile(new Java.IO.File("/storage/emulated/0/Pictures/CameraAppDemo/" + BM_GUID + ".jpg"));
@@ -171,7 +185,7 @@ namespace MIRETEC
             {
                 using (var webClient = new WebClient())
                 {
-                    Uri BMpic = new Uri("http://equipment.example/pics/" + BM_GUID + ".jpg");
+                    Uri BMpic = new Uri("https://equipment.example/pics/" + BM_GUID + ".jpg");
                     await webClient.DownloadFileTaskAsync(BMpic, "/storage/emulated/0/Pictures/CameraAppDemo/" + BM_GUID + ".jpg");
                 }
             }
