@@ -33,13 +33,12 @@ namespace MIRETEC
 
             var search = FindViewById<EditText>(Resource.Id.Suchfeld);
             var searchbtn = FindViewById<Button>(Resource.Id.Suchbtn);
-            var scv = FindViewById<ScrollView>(Resource.Id.scrollView1);
             var LL1 = FindViewById<TableLayout>(Resource.Id.TableLayout1);
             Android.Graphics.Typeface tf = Android.Graphics.Typeface.CreateFromAsset(this.Assets, "fonts/calibri.ttf");
             search.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
 
             MA_GUID = WELNODOR_BMM_SESSION.currentMAGUID;
-            Mod = Intent.GetStringExtra("Mod") ?? "Data not available"; ;
+            Mod = Intent.GetStringExtra("Mod") ?? "Data not available";
 
 
 
@@ -47,7 +46,6 @@ namespace MIRETEC
             string[] argnames = new string[2] { "BM_INHABER_GUID", "BM_GUID" };
             string[] argvalues = new string[2] { MA_GUID, "" };
             ClientGetAsync client = new ClientGetAsync();
-            BetriebsMittel BM = new BetriebsMittel();
             string SqlResult = await client.APostRequest(azureurl, argnames, argvalues);
             Textsearch("", LL1, SqlResult, search);
 
@@ -76,20 +74,20 @@ namespace MIRETEC
                 Button text3 = new Button(newrow.Context);
                 Button text2 = new Button(newrow.Context);
 
-                text1.SetTextSize(Android.Util.ComplexUnitType.Dip, Java.Lang.Float.ParseFloat("15"));
+                text1.SetTextSize(Android.Util.ComplexUnitType.Dip, 15);
                 Android.Graphics.Typeface tf = Android.Graphics.Typeface.CreateFromAsset(this.Assets, "fonts/calibri.ttf");
                 text1.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
                 text1.SetAllCaps(false);
                 text2.SetSingleLine();
                 text1.SetSingleLine();
-                text3.SetWidth(Convert.ToInt32("30"));
-                text1.SetWidth(Convert.ToInt32("300"));
-                text2.SetWidth(Convert.ToInt32("100"));
+                text3.SetWidth(30);
+                text1.SetWidth(300);
+                text2.SetWidth(100);
                 text2.Enabled = false;
 
                 text1.SetBackgroundResource(Resource.Drawable.border);
 
-                text2.SetTextSize(Android.Util.ComplexUnitType.Dip, Java.Lang.Float.ParseFloat("15"));
+                text2.SetTextSize(Android.Util.ComplexUnitType.Dip, 15);
                 text2.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
                 text2.SetAllCaps(false);
                 text2.SetBackgroundResource(Resource.Drawable.border);

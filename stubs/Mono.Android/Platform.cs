@@ -1,7 +1,6 @@
 // Stand-in of the smaller parts of Mono.Android that the app calls: Android.OS, Android.Net,
-// Android.Provider, Android.Runtime, Android.Util, Android.Resource, Java.IO and Java.Lang.
+// Android.Provider, Android.Runtime, Android.Util, Android.Resource and Java.IO.
 using System;
-using System.Globalization;
 using System.IO;
 using AndroidHost;
 
@@ -132,13 +131,5 @@ namespace Java.IO
             System.IO.File.Delete(Path);
             return true;
         }
-    }
-}
-
-namespace Java.Lang
-{
-    public static class Float
-    {
-        public static float ParseFloat(string s) => float.Parse(s, CultureInfo.InvariantCulture);
     }
 }
