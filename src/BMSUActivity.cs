@@ -33,7 +33,7 @@ namespace MIRETEC
 
             var search = FindViewById<EditText>(Resource.Id.Suchfeld);
             var searchbtn = FindViewById<Button>(Resource.Id.Suchbtn);
-            var LL1 = FindViewById<TableLayout>(Resource.Id.TableLayout1);
+            var table = FindViewById<TableLayout>(Resource.Id.TableLayout1);
             Android.Graphics.Typeface tf = Android.Graphics.Typeface.CreateFromAsset(this.Assets, "fonts/calibri.ttf");
             search.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
 
@@ -47,19 +47,19 @@ namespace MIRETEC
             string[] argvalues = new string[2] { MA_GUID, "" };
             ClientGetAsync client = new ClientGetAsync();
             string SqlResult = await client.APostRequest(azureurl, argnames, argvalues);
-            Textsearch("", LL1, SqlResult, search);
+            Textsearch("", table, SqlResult, search);
 
             searchbtn.Click += (sender, e) =>
             {
                 string st = search.Text;
-                Textsearch(st, LL1, SqlResult, search);
+                Textsearch(st, table, SqlResult, search);
             };
 
         }
-        protected void Textsearch(String st, TableLayout LL1, string SqlResult, EditText search)
+        protected void Textsearch(String st, TableLayout table, string SqlResult, EditText search)
 
         {
-            LL1.RemoveAllViews();
+            table.RemoveAllViews();
             for (int i = 1; i < SqlResult.Split('!').Length; i++)
             {
                 string str = SqlResult.Split('!')[i];
@@ -69,29 +69,29 @@ namespace MIRETEC
 
                 DateTime termin = DateTime.Now;
 
-                TableRow newrow = new TableRow(LL1.Context);
-                Button text1 = new Button(newrow.Context);
-                Button text3 = new Button(newrow.Context);
-                Button text2 = new Button(newrow.Context);
+                TableRow newrow = new TableRow(table.Context);
+                Button btnNr = new Button(newrow.Context);
+                Button btnTermin = new Button(newrow.Context);
+                Button btnOrt = new Button(newrow.Context);
 
-                text1.SetTextSize(Android.Util.ComplexUnitType.Dip, 15);
+                btnNr.SetTextSize(Android.Util.ComplexUnitType.Dip, 15);
                 Android.Graphics.Typeface tf = Android.Graphics.Typeface.CreateFromAsset(this.Assets, "fonts/calibri.ttf");
-                text1.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
-                text1.SetAllCaps(false);
-                text2.SetSingleLine();
-                text1.SetSingleLine();
-                text3.SetWidth(30);
-                text1.SetWidth(300);
-                text2.SetWidth(100);
-                text2.Enabled = false;
+                btnNr.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
+                btnNr.SetAllCaps(false);
+                btnOrt.SetSingleLine();
+                btnNr.SetSingleLine();
+                btnTermin.SetWidth(30);
+                btnNr.SetWidth(300);
+                btnOrt.SetWidth(100);
+                btnOrt.Enabled = false;
 
-                text1.SetBackgroundResource(Resource.Drawable.border);
+                btnNr.SetBackgroundResource(Resource.Drawable.border);
 
-                text2.SetTextSize(Android.Util.ComplexUnitType.Dip, 15);
-                text2.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
-                text2.SetAllCaps(false);
-                text2.SetBackgroundResource(Resource.Drawable.border);
-                text3.SetBackgroundResource(Resource.Drawable.border);
+                btnOrt.SetTextSize(Android.Util.ComplexUnitType.Dip, 15);
+                btnOrt.SetTypeface(tf, Android.Graphics.TypefaceStyle.Normal);
+                btnOrt.SetAllCaps(false);
+                btnOrt.SetBackgroundResource(Resource.Drawable.border);
+                btnTermin.SetBackgroundResource(Resource.Drawable.border);
 
                 if (str.Contains(st, StringComparison.OrdinalIgnoreCase))
                 {
@@ -106,12 +106,12 @@ namespace MIRETEC
                     }
 
 
-                    text1.Text = str.Split(';')[0].Split(':')[1];
-                    text1.SetTextColor(Color.Black);
-                    text2.Text = BM.BM_IDEINSATZORT;
-                    text2.SetTextColor(Color.Black);
+                    btnNr.Text = str.Split(';')[0].Split(':')[1];
+                    btnNr.SetTextColor(Color.Black);
+                    btnOrt.Text = BM.BM_IDEINSATZORT;
+                    btnOrt.SetTextColor(Color.Black);
 
-                    text1.Click += (sendert, er) =>
+                    btnNr.Click += (sendert, er) =>
                     {
                         string[] daten = str.Split(';');
                         for (int j = 0; j < str.Split(';').Length; j++)
@@ -132,18 +132,18 @@ namespace MIRETEC
 
                     if (termin > DateTime.Now)
                     {
-                        text3.SetBackgroundColor(Android.Graphics.Color.Green);
-                        if (termin < DateTime.Now.AddDays(14)) text3.SetBackgroundColor(Android.Graphics.Color.Yellow);
+                        btnTermin.SetBackgroundColor(Android.Graphics.Color.Green);
+                        if (termin < DateTime.Now.AddDays(14)) btnTermin.SetBackgroundColor(Android.Graphics.Color.Yellow);
                     }
                     else
                     {
-                        text3.SetBackgroundColor(Android.Graphics.Color.Red);
+                        btnTermin.SetBackgroundColor(Android.Graphics.Color.Red);
                     }
 
-                    newrow.AddView(text2);
-                    newrow.AddView(text1);
-                    newrow.AddView(text3);
-                    LL1.AddView(newrow);
+                    newrow.AddView(btnOrt);
+                    newrow.AddView(btnNr);
+                    newrow.AddView(btnTermin);
+                    table.AddView(newrow);
                 }
             }
 
