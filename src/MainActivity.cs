@@ -25,8 +25,8 @@ namespace MIRETEC
             DisplayMetrics displayMetrics = this.Resources.DisplayMetrics;
 
             // These values are computed but not used further in this method.
-            int widthInDp = ConvertPixelsToDp((float)displayMetrics.WidthPixels);
-            int heightInDp = ConvertPixelsToDp((float)displayMetrics.HeightPixels);
+            int widthInDp = ConvertPixelsToDp(displayMetrics.WidthPixels);
+            int heightInDp = ConvertPixelsToDp(displayMetrics.HeightPixels);
             SetContentView(Resource.Layout.main);
             Button biMenu = FindViewById<Button>(Resource.Id.blueUser);
             Button redUser = FindViewById<Button>(Resource.Id.redUser);
@@ -99,8 +99,7 @@ namespace MIRETEC
         {
             // The result is truncated toward zero. For example, 1080 px at density 2.75 gives 392
             // dp.
-            var dp = (int)((pixelValue) / Resources.DisplayMetrics.Density);
-            return dp;
+            return (int)(pixelValue / Resources.DisplayMetrics.Density);
         }
     }
 }
