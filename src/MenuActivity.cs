@@ -36,7 +36,6 @@ namespace MIRETEC
             String MA_GUID = Intent.GetStringExtra("INHABER_GUID") ?? "Data not available";
             String data = Intent.GetStringExtra("mydata") ?? "Data not available";
             WELNODOR_BMM_SESSION.currentMAGUID = MA_GUID;
-            Rect displayRectangle = new Rect();
 
             bmDetail.Click += delegate
             {

@@ -29,10 +29,6 @@ namespace Android.Graphics
         public override string ToString() => $"#{R:X2}{G:X2}{B:X2}";
     }
 
-    public class Rect
-    {
-    }
-
     public class Typeface
     {
         Typeface(SKTypeface face) => FamilyName = face.FamilyName;
