@@ -57,7 +57,6 @@ namespace MIRETEC
             {
                 WELNODOR_BMM_SESSION.currentKommentar = BM_TXT.Text;
 
-                ClientGetAsync client2 = new ClientGetAsync();
 
 
 

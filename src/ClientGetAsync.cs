@@ -20,7 +20,7 @@ namespace MIRETEC
             string post = "";
             for (int i = 0; i < argnames.Length; i++)
             {
-                post += argnames[i] + "=" + Uri.EscapeDataString(argvalues[i].ToString());
+                post += argnames[i] + "=" + Uri.EscapeDataString(argvalues[i]);
                 if (i < argnames.Length - 1)
                 {
                     post += "&";
@@ -28,7 +28,6 @@ namespace MIRETEC
                 }
 
             }
-            Uri httpSite = new Uri(url);
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(url));
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
