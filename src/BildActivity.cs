@@ -97,7 +97,7 @@ namespace MIRETEC
         private void TakeAPicture(object sender, EventArgs eventArgs)
         {
             Intent intent = new Intent(MediaStore.ActionImageCapture);
-            App._file = new Java.IO.File(App._dir, string.Format(BM_GUID, Guid.NewGuid()));
+            App._file = new Java.IO.File(App._dir, BM_GUID);
             intent.PutExtra(MediaStore.ExtraOutput, Android.Net.Uri.FromFile(App._file));
             StartActivityForResult(intent, 0);
         }
